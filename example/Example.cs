@@ -1,0 +1,10 @@
+#:project ../src/01_Documents/Silent_This_Show_v3/PTLUtils
+// The library's one short example: parses its arguments as hex text and prints each form of it.
+using PTLUtils;
+
+byte[] bytes = Utils.StringToByteArray(string.Join(" ", args));
+string order = Utils.ByteToString_Order(bytes);
+Console.WriteLine("Spaced: " + Utils.ByteToString(bytes));
+Console.WriteLine("Unspaced: " + order);
+Console.WriteLine("Bytes: " + string.Join(",", Array.ConvertAll(bytes, Utils.ByteToString)));
+Console.WriteLine("Characters: " + string.Join(",", Utils.StringToString(order)));

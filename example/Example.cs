@@ -1,4 +1,4 @@
-#:project ../src/01_Documents/Silent_This_Show_v3/PTLUtils
+#:project ../src/PTLUtils
 // The library's one short example: parses its arguments as hex text and prints each form of it.
 using PTLUtils;
 

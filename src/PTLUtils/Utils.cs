@@ -53,15 +53,15 @@ namespace PTLUtils
         public static byte[] StringToByteArray(string hex)
         {
             string tmphex = hex.Replace(" ", "");
-            int tmpByteLenth = tmphex.Length;
-            if (tmpByteLenth % 2 == 1)
+            int hexLength = tmphex.Length;
+            if (hexLength % 2 == 1)
             {
-                tmpByteLenth++;
+                hexLength++;
                 tmphex = "0" + tmphex;
             }
 
-            byte[] tmparray = new byte[tmpByteLenth / 2];
-            for (int i = 0; i < tmpByteLenth; i += 2)
+            byte[] tmparray = new byte[hexLength / 2];
+            for (int i = 0; i < hexLength; i += 2)
             {
                 tmparray[i / 2] = Convert.ToByte(tmphex.Substring(i, 2), 16);
             }
